@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+using Notatnik;
+
+namespace Notatnik
+{
+    static class Program
+    {
+        /// <summary>
+        /// Clipboard calls in Form1 need a single-threaded apartment thread.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new Form1());
+        }
+    }
+}
