@@ -37,7 +37,7 @@ namespace DrzewoKatalogow
                 foreach (string k in katalogi)
                 {
                     System.Windows.Forms.TreeNode n = new System.Windows.Forms.TreeNode("[" + System.IO.Path.GetFileName(k) + "]");
-                    n.Tag = (k);
+                    n.Tag = (System.IO.Path.Combine(sciezka, System.IO.Path.GetFileName(k)));
                     DodajKatalogDoWezla((string)n.Tag, n, uwzglednijPliki, poziom, maksymalnyPoziom);
                     wezel.Nodes.Add(n);
                 }
@@ -51,7 +51,7 @@ namespace DrzewoKatalogow
                     foreach (string p in pliki)
                     {
                         System.Windows.Forms.TreeNode n = new System.Windows.Forms.TreeNode(System.IO.Path.GetFileName(p));
-                        n.Tag = (p);
+                        n.Tag = (System.IO.Path.Combine(sciezka, System.IO.Path.GetFileName(p)));
                         wezel.Nodes.Add(n);
                     }
                 }
