@@ -160,7 +160,8 @@ namespace Direct3D
             device.RenderState.TexturePerspective = true;
             // The texture file must exist at this fixed path or Initialize throws before
             // SetTexture runs.
-            tekstura = TextureLoader.FromStream(device, new FileStream("\\Temp\\Tekstura.bmp", FileMode.Open));
+            using (FileStream plik = new FileStream("\\Temp\\Tekstura.bmp", FileMode.Open))
+                tekstura = TextureLoader.FromStream(device, plik);
             device.SetTexture(0, tekstura);
         }
 
