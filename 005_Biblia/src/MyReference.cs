@@ -1,3 +1,12 @@
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+[System.Xml.Serialization.XmlRootAttribute(ElementName="ListBooks", Namespace="http://www.bible-service.example/")]
+public class ListBooksRequest {
+    
+    public ListBooksRequest() {
+    }
+}
+
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
 [System.Xml.Serialization.XmlRootAttribute(ElementName="ListBooksResponse", Namespace="http://www.bible-service.example/")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
