@@ -58,7 +58,10 @@ namespace Tests
         [Fact]
         public void T2_ZaznaczeniePokazujePlikLubKatalog()
         {
+            File.WriteAllBytes(Path.Combine(katalog, "maly.txt"), new byte[5]);
             File.WriteAllBytes(Path.Combine(katalog, "duzy.txt"), new byte[20000]);
+            using (FileStream ogromny = File.Create(Path.Combine(katalog, "ogromny.txt"))) ogromny.SetLength(30 << 20);
+            string dlugi = Directory.CreateDirectory(Path.Combine(katalog, "katalog o bardzo długiej nazwie")).FullName;
             File.WriteAllText(Path.Combine(katalog, "program.exe"), "");
             Directory.CreateDirectory(Path.Combine(katalog, "pusty"));
             Okno();
@@ -69,12 +72,18 @@ namespace Tests
             string sciezka = Path.Combine(katalog, "duzy.txt");
             Assert.Equal("Plik: ..." + sciezka.Substring(sciezka.Length - 20) + " (19 kB)", Pasek);
             Assert.Equal("Otwórz", Polecenie.Text);
+            Zaznacz(Wezel(Katalog, "maly.txt"));
+            Assert.EndsWith("maly.txt (5 B)", Pasek);
+            Zaznacz(Wezel(Katalog, "ogromny.txt"));
+            Assert.EndsWith("ogromny.txt (30 MB)", Pasek);
             Zaznacz(Wezel(Katalog, "program.exe"));
             Assert.Equal("Uruchom", Polecenie.Text);
 
             Zaznacz(Wezel(Katalog, "[pusty]"));
             Assert.Equal("Katalog: " + Path.Combine(katalog, "pusty"), Pasek);
             Assert.False(Polecenie.Enabled);
+            Zaznacz(Wezel(Katalog, "[katalog o bardzo długiej nazwie]"));
+            Assert.Equal("Katalog: ..." + dlugi.Substring(dlugi.Length - 25), Pasek);
             Zaznacz(Katalog);
             Assert.Equal("Zwiń", Polecenie.Text);
             Assert.True(Polecenie.Enabled);

@@ -70,6 +70,14 @@ namespace Tests
             Assert.Equal(new byte[] { 0xFF, 0xFE }.Concat(Encoding.Unicode.GetBytes("zażółć")), File.ReadAllBytes(plik));
             Assert.Equal(plik, Pasek.Text);
             Assert.False(Okna.Pole<bool>(okno, "tekstZmieniony"));
+
+            // A file that another program holds can't be written: the message says so.
+            using (new FileStream(plik, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                powiedziane = Okna.Odpowiadaj("Save", "OK", "OK");
+                Kliknij("zapiszJakoMenuItem");
+                Assert.StartsWith("Błąd odczytu pliku " + plik, powiedziane[2]);
+            }
         }
 
         [Fact]
