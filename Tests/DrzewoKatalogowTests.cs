@@ -50,7 +50,7 @@ namespace Tests
                 Assert.Equal("Moje urządzenie", korzen.Text);
                 Assert.True(korzen.IsExpanded);
                 Wezel(Tmp, Path.GetFileName(katalog) + ".txt");
-                Assert.Equal(0, Katalog.Nodes.Count);
+                Assert.Empty(Katalog.Nodes);
             }
             finally { File.Delete(katalog + ".txt"); }
         }
