@@ -17,7 +17,7 @@ namespace Microsoft.WindowsMobile.DirectX.Direct3D
     [Flags] public enum Usage { Dynamic = 0x200, WriteOnly = 0x8 }
     public enum Pool { SystemMemory = 2 }
     public enum LockFlags { None }
-    [Flags] public enum VertexFormats { Position = 0x2, Normal = 0x10, Diffuse = 0x40, Texture1 = 0x100 }
+    [Flags] public enum VertexFormats { Position = 0x2, Normal = 0x10, Texture1 = 0x100 }
     [Flags] public enum ClearFlags { Target = 1 }
     public enum PrimitiveType { TriangleStrip = 5 }
 
@@ -89,13 +89,9 @@ namespace Microsoft.WindowsMobile.DirectX.Direct3D
 
     public class VertexBuffer
     {
-        public readonly int NumberVertices;
         public Array Data;
 
-        public VertexBuffer(Type vertexType, int numVerts, Device device, Usage usage, VertexFormats vertexFormat, Pool pool)
-        {
-            NumberVertices = numVerts;
-        }
+        public VertexBuffer(Type vertexType, int numVerts, Device device, Usage usage, VertexFormats vertexFormat, Pool pool) { }
 
         public void SetData(Array data, int lockAtOffset, LockFlags flags)
         {
@@ -143,7 +139,6 @@ namespace Microsoft.WindowsMobile.DirectX.Direct3D
         public VertexBuffer StreamSource;
         public Texture Texture;
         public readonly List<DrawCall> Draws = new List<DrawCall>();
-        public int Presents;
 
         public Device(int adapter, DeviceType deviceType, Control renderWindow, int behaviorFlags, PresentParameters presentationParameters)
         {
@@ -177,10 +172,7 @@ namespace Microsoft.WindowsMobile.DirectX.Direct3D
 
         public void EndScene() { }
 
-        public void Present()
-        {
-            Presents++;
-        }
+        public void Present() { }
 
         public void SetTexture(int stage, Texture texture)
         {
