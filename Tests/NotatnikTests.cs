@@ -44,7 +44,7 @@ namespace Tests
             Okna.Odpowiadaj(plik);
             Kliknij("otworzMenuItem");
             Assert.Equal("ala ma kota", Tekst.Text);
-            Assert.Equal(plik, Pasek.Text);
+            Assert.Equal("a.txt", Pasek.Text);
 
             // A file that another program holds open without sharing can't be read.
             using (new FileStream(Plik("b.txt", "inny"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
@@ -54,7 +54,7 @@ namespace Tests
                 Assert.StartsWith("Błąd odczytu pliku " + Path.Combine(katalog, "b.txt"), powiedziane[1]);
             }
             Assert.Equal("ala ma kota", Tekst.Text);
-            Assert.Equal(plik, Pasek.Text);
+            Assert.Equal("a.txt", Pasek.Text);
         }
 
         [Fact]
@@ -68,7 +68,7 @@ namespace Tests
             Kliknij("zapiszJakoMenuItem");
             Assert.Equal(2, powiedziane.Count);
             Assert.Equal(new byte[] { 0xFF, 0xFE }.Concat(Encoding.Unicode.GetBytes("zażółć")), File.ReadAllBytes(plik));
-            Assert.Equal(plik, Pasek.Text);
+            Assert.Equal("a.txt", Pasek.Text);
             Assert.False(Okna.Pole<bool>(okno, "tekstZmieniony"));
 
             // A file that another program holds can't be written: the message says so.

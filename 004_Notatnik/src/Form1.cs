@@ -136,8 +136,8 @@ namespace Notatnik
                     // wpisz zawartość pliku do pola tekstowego
                     textBox1.Text = tymczasowyTekst;
 
-                    // znajdź ostatni backslash
-                    int index2 = f.LastIndexOf( '\\' );
+                    // znajdź ostatni separator katalogów (na urządzeniu backslash)
+                    int index2 = f.LastIndexOf( System.IO.Path.DirectorySeparatorChar );
 
                     // pokaż samą nazwę pliku (za 'index2')
                     statusBar1.Text = f.Substring( index2 + 1, f.Length - index2 - 1 );
@@ -188,8 +188,8 @@ namespace Notatnik
 
                 ZapiszDoPlikuTekstowego( f, textBox1.Text );
 
-                // znajdź ostatni backslash
-                int index2 = f.LastIndexOf( '\\' );
+                // znajdź ostatni separator katalogów (na urządzeniu backslash)
+                int index2 = f.LastIndexOf( System.IO.Path.DirectorySeparatorChar );
 
                 // pokaż samą nazwę pliku (za 'index2')
                 statusBar1.Text = f.Substring( index2 + 1, f.Length - index2 - 1 );
