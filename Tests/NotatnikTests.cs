@@ -84,14 +84,16 @@ namespace Tests
         public void N3_EdycjaIMenuKontekstowe()
         {
             Assert.False(Okna.Pole<MenuItem>(okno, "cofnijMenuItem").Enabled);
-            Tekst.Text = "jeden dwa";
+            Tekst.Text = "zażółć\r\ngęślą\r\n";
+            Tekst.Select(Tekst.TextLength, 0);
             Kliknij("zaznaczWszystkoMenuItem");
-            Assert.Equal("jeden dwa", Tekst.SelectedText);
+            Assert.Equal("zażółć\r\ngęślą\r\n", Tekst.SelectedText);
             Kliknij("wytnijMenuItem");
             Assert.Equal("", Tekst.Text);
             Kliknij("wklejMenuItem");
-            Assert.Equal("jeden dwa", Tekst.Text);
+            Assert.Equal("zażółć\r\ngęślą\r\n", Tekst.Text);
             Assert.True(Okna.Pole<MenuItem>(okno, "cofnijMenuItem").Enabled);
+            Tekst.Text = "jeden dwa";
 
             Tekst.Select(0, 5);
             Kliknij("menuItem3"); // Kopiuj

@@ -25,7 +25,7 @@ namespace Notatnik
 
         private void zaznaczWszystkoMenuItem_Click( object sender, System.EventArgs e )
         {
-            textBox1.SelectAll();
+            textBox1.Select( 0, textBox1.TextLength );
         }
 
         private void usunMenuItem_Click( object sender, System.EventArgs e )
@@ -40,8 +40,8 @@ namespace Notatnik
                 IDataObject iData = Clipboard.GetDataObject();
 
                 // Only plain text is pasted; clipboard content in any other format is ignored.
-                if ( iData.GetDataPresent( DataFormats.StringFormat ) )
-                    textBox1.SelectedText = iData.GetData( DataFormats.StringFormat ) as String;
+                if ( iData.GetDataPresent( DataFormats.UnicodeText ) )
+                    textBox1.SelectedText = iData.GetData( DataFormats.UnicodeText ) as String;
             }
             catch ( Exception ex )
             {
