@@ -129,6 +129,17 @@ namespace Tests
             Assert.False(okno.IsDisposed);
             Assert.Equal("Czy zapisać zmiany w edytowanym dokumencie?", powiedziane[0]);
 
+            // Yes, then a save that fails: the window stays open and the text stays modified.
+            string zajety = Plik("zajety.txt", "");
+            using (new FileStream(zajety, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                powiedziane = Okna.Odpowiadaj("Yes", zajety, "OK", "OK");
+                okno.Close();
+                Assert.StartsWith("Błąd odczytu pliku " + zajety, powiedziane[3]);
+            }
+            Assert.False(okno.IsDisposed);
+            Assert.Equal("Brak pliku (zmodyfikowany)", Pasek.Text);
+
             string plik = Path.Combine(katalog, "nowy.txt");
             Okna.Odpowiadaj("Yes", plik);
             okno.Close();

@@ -150,9 +150,10 @@ namespace Notatnik
         }
 
         /// <summary>
-        /// Overwrites the file and writes it as UTF-16 with a byte order mark.
+        /// Overwrites the file and writes it as UTF-16 with a byte order mark; false when writing
+        /// failed.
         /// </summary>
-        private void ZapiszDoPlikuTekstowego( string nazwaPliku, string tekst )
+        private bool ZapiszDoPlikuTekstowego( string nazwaPliku, string tekst )
         {
             try
             {
@@ -163,12 +164,14 @@ namespace Notatnik
                     // zapisz zawartość podanego tekstu (zmiennej 'tekst')
                     writer.Write( tekst );
                 }
+                return true;
             }
             catch ( Exception ex )
             {
                 MessageBox.Show( "Błąd odczytu pliku " + nazwaPliku +
                     " (" + ex.Message + ")", "Błąd przy wczytywaniu pliku",
                     MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return false;
             }
         }
 
@@ -186,7 +189,9 @@ namespace Notatnik
                 // wysuń nazwę pliku do zmiennej f
                 f = saveFileDialog1.FileName;
 
-                ZapiszDoPlikuTekstowego( f, textBox1.Text );
+                // Only a save that worked clears the flag; a failed one leaves the status bar as it was.
+                if ( !ZapiszDoPlikuTekstowego( f, textBox1.Text ) )
+                    return;
 
                 // znajdź ostatni separator katalogów (na urządzeniu backslash)
                 int index2 = f.LastIndexOf( System.IO.Path.DirectorySeparatorChar );
@@ -194,8 +199,8 @@ namespace Notatnik
                 // pokaż samą nazwę pliku (za 'index2')
                 statusBar1.Text = f.Substring( index2 + 1, f.Length - index2 - 1 );
 
-                // The flag stays set if the save dialog is dismissed, which Form1_Closing uses to
-                // keep the window open.
+                // The flag stays set if the save dialog is dismissed or the save fails, which
+                // Form1_Closing uses to keep the window open.
                 tekstZmieniony = false;
             }
         }
