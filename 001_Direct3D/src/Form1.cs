@@ -307,16 +307,17 @@ namespace Direct3D
 
                 // Za pomocą iloczynu wektorowego obliczamy oś macierzy obrotu (znacznik ze znormalizowanym).
                 Vector3 wektor = Vector3.Cross(poprzedniePrzyspieszenie, biezacePrzyspieszenie);
-                // When the two readings are parallel the cross product is zero and the normalized
-                // axis is undefined; the angle then is zero, so the rotation should have no
-                // visible effect.
+                // When the two readings are parallel the cross product is zero and has no direction:
+                // normalizing it can give NaN, which would spoil the rotation matrix for good, so the
+                // cube is then not turned.
+                bool czyJestOs = wektor.Length() != 0;
                 wektor.Normalize();
 
                 // Obliczanie cosinusa kąta między wektorami za pomocą definicji iloczynu skalarnego.
                 float cosinus = Vector3.Dot(poprzedniePrzyspieszenie, biezacePrzyspieszenie) / (biezacePrzyspieszenie.Length() * poprzedniePrzyspieszenie.Length());
                 // Rounding can push the ratio slightly above 1, where Acos would return NaN; the
-                // clamp keeps the angle at zero instead. A zero-length reading still divides by
-                // zero.
+                // clamp keeps the angle at zero instead. A zero-length reading divides by zero, but
+                // its cross product is zero too, so no turn is made.
                 if (cosinus > 1f)
                     cosinus = 1;
 
@@ -327,7 +328,8 @@ namespace Direct3D
                 poprzedniePrzyspieszenie = biezacePrzyspieszenie;
 
                 // Wykonujemy sekwencyjne mnożenie macierzy, wykorzystując do pozyskania macierzy obrotu obliczony wcześniej wektor i kąt.
-                macierzObrotow *= Matrix.RotationAxis(wektor, kat);
+                if (czyJestOs)
+                    macierzObrotow *= Matrix.RotationAxis(wektor, kat);
             }
             catch (Exception wyjatek)
             {
