@@ -153,6 +153,9 @@ namespace Direct3D
                 new CustomVertex.PositionNormalTextured(punktyKostki[5], UnitX, 1f, 1f),
                 new CustomVertex.PositionNormalTextured(punktyKostki[6], UnitX, 1f, 0f)
             };
+            // Buffer and texture made by an earlier call (before a reset) are released first.
+            if (buforWerteksow != null)
+                buforWerteksow.Dispose();
             // The size 24 must match the werteksyKostki array length and the 6 × 4 layout that
             // Draw walks.
             buforWerteksow = new VertexBuffer(typeof(CustomVertex.PositionNormalTextured), 24, device, Usage.Dynamic | Usage.WriteOnly, CustomVertex.PositionNormalTextured.Format, Pool.SystemMemory);
@@ -160,6 +163,8 @@ namespace Direct3D
             device.RenderState.TexturePerspective = true;
             // The texture file must exist at this fixed path or Initialize throws before
             // SetTexture runs.
+            if (tekstura != null)
+                tekstura.Dispose();
             using (FileStream plik = new FileStream("\\Temp\\Tekstura.bmp", FileMode.Open))
                 tekstura = TextureLoader.FromStream(device, plik);
             device.SetTexture(0, tekstura);

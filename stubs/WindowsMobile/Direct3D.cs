@@ -97,6 +97,8 @@ namespace Microsoft.WindowsMobile.DirectX.Direct3D
         {
             Data = data;
         }
+
+        public void Dispose() { }
     }
 
     public class Texture
@@ -107,6 +109,8 @@ namespace Microsoft.WindowsMobile.DirectX.Direct3D
         {
             Size = size;
         }
+
+        public void Dispose() { }
     }
 
     public static class TextureLoader
