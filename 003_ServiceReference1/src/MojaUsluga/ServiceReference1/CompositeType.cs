@@ -2,7 +2,7 @@ namespace MojaUsluga.ServiceReference1 {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.1")]
-    [System.Xml.Serialization.XmlSerializerFormatAttribute(Style=System.Xml.Serialization.SoapBindingStyle.Document, Use=System.Xml.Serialization.SoapBindingUse.Literal)]
+    [System.ServiceModel.XmlSerializerFormatAttribute(Style=System.ServiceModel.OperationFormatStyle.Document, Use=System.ServiceModel.OperationFormatUse.Literal)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://schemas.datacontract.org/2004/07/MojaUsluga_Service", ElementName="CompositeType", IsNullable=true)]
     [global::System.SerializableAttribute()]
     public partial class CompositeType : object, System.ComponentModel.INotifyPropertyChanged {
