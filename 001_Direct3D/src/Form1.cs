@@ -18,13 +18,13 @@ namespace Direct3D
         private const float odsuniecie = 0.5f;
 
         private Device device;
-        private Microsoft.WindowsMobile.DirectX.Direct3D.CustomVertex.PositionColored[] werteksyTrojkata = new CustomVertex.PositionColored[]
+        private CustomVertex.PositionColored[] werteksyTrojkata = new CustomVertex.PositionColored[]
         {
             new CustomVertex.PositionColored(new Vector3(-1f, -1f, 0f), Color.Red.ToArgb()),
             new CustomVertex.PositionColored(new Vector3(0f, 1f, 0f), Color.Yellow.ToArgb()),
             new CustomVertex.PositionColored(new Vector3(1f, -1f, 0f), Color.Green.ToArgb())
         };
-        private Microsoft.WindowsMobile.DirectX.Vector3[] punktyKostki = new Vector3[]
+        private Vector3[] punktyKostki = new Vector3[]
         {
             new Vector3(-dx, -dy, dz),
             new Vector3(dx, -dy, dz),
@@ -35,10 +35,10 @@ namespace Direct3D
             new Vector3(dx, dy , -dz),
             new Vector3(-dx, dy, -dz)
         };
-        private Microsoft.WindowsMobile.DirectX.Direct3D.CustomVertex.PositionNormalTextured[] werteksyKostki;
-        private Microsoft.WindowsMobile.DirectX.Vector3 UnitX = new Vector3(1f, 0f, 0f);
-        private Microsoft.WindowsMobile.DirectX.Vector3 UnitY = new Vector3(0f, 1f, 0f);
-        private Microsoft.WindowsMobile.DirectX.Vector3 UnitZ = new Vector3(0f, 0f, 1f);
+        private CustomVertex.PositionNormalTextured[] werteksyKostki;
+        private Vector3 UnitX = new Vector3(1f, 0f, 0f);
+        private Vector3 UnitY = new Vector3(0f, 1f, 0f);
+        private Vector3 UnitZ = new Vector3(0f, 0f, 1f);
         private VertexBuffer buforWerteksow;
         private bool trwaPrzeciaganie = false;
         private Vector3 poprzedniePolozenie = new Vector3(0f, 0f, 0f);
@@ -114,7 +114,7 @@ namespace Direct3D
             // the re-entry from DeviceReset; the one-time lights and material above are skipped
             // then because the device already exists.
             float aspect = (float)device.Viewport.Width / device.Viewport.Height;
-            device.Transform.Projection = Matrix.PerspectiveFovRH(1.5707964f, aspect, 1f, 100f);
+            device.Transform.Projection = Matrix.PerspectiveFovRH((float)Math.PI / 2, aspect, 1f, 100f);
             device.Transform.View = Matrix.LookAtRH(new Vector3(0f, 0f, 2f), new Vector3(0f, 0f, 0f), new Vector3(0f, 1f, 0f));
             device.Transform.World = Matrix.Identity;
 
@@ -156,9 +156,8 @@ namespace Direct3D
             // Buffer and texture made by an earlier call (before a reset) are released first.
             if (buforWerteksow != null)
                 buforWerteksow.Dispose();
-            // The size 24 must match the werteksyKostki array length and the 6 × 4 layout that
-            // Draw walks.
-            buforWerteksow = new VertexBuffer(typeof(CustomVertex.PositionNormalTextured), 24, device, Usage.Dynamic | Usage.WriteOnly, CustomVertex.PositionNormalTextured.Format, Pool.SystemMemory);
+            // The size must match the 6 × 4 layout that Draw walks.
+            buforWerteksow = new VertexBuffer(typeof(CustomVertex.PositionNormalTextured), werteksyKostki.Length, device, Usage.Dynamic | Usage.WriteOnly, CustomVertex.PositionNormalTextured.Format, Pool.SystemMemory);
             buforWerteksow.SetData(werteksyKostki, 0, LockFlags.None);
             device.RenderState.TexturePerspective = true;
             // The texture file must exist at this fixed path or Initialize throws before
@@ -273,17 +272,16 @@ namespace Direct3D
         /// <param name="wektor"></param>
         private void wyswietlWektor(Vector3 wektor)
         {
-            Vector3 wektorWyswietlania = wektor;
             string xs, ys, zs;
-            xs = wektorWyswietlania.X.ToString();
+            xs = wektor.X.ToString();
             // Values longer than five characters are cut to four, e.g. "-0.123456" becomes "-0.1";
             // shorter ones stay as they are.
             if(xs.Length > 5)
                 xs = xs.Substring(0,4);
-            ys = wektorWyswietlania.Y.ToString();
+            ys = wektor.Y.ToString();
             if (ys.Length > 5)
                 ys = ys.Substring(0, 4);
-            zs = wektorWyswietlania.Z.ToString();
+            zs = wektor.Z.ToString();
             if (zs.Length > 5)
                 zs = zs.Substring(0, 4);
             this.Text = xs + " " + ys + " " + zs;
