@@ -12,14 +12,14 @@ namespace Direct3D
         [MTAThread]
         static void Main()
         {
-            using (Form1 g = new Form1())
+            using (Form1 formularz = new Form1())
             {
                 
                 // The device must exist before the form is shown, because the first OnPaint calls
                 // Draw on it.
-                g.Initialize();
-                g.Show();
-                Application.Run(g);
+                formularz.Initialize();
+                formularz.Show();
+                Application.Run(formularz);
             }
 
         }
