@@ -34,22 +34,22 @@ namespace DrzewoKatalogow
             this.statusBar1 = new System.Windows.Forms.StatusBar();
             this.SuspendLayout();
             // 
-            // this.mainMenu1
+            // mainMenu1
             // 
             this.mainMenu1.MenuItems.Add(this.menuItem1);
             this.mainMenu1.MenuItems.Add(this.menuItem2);
             // 
-            // this.menuItem1
+            // menuItem1
             // 
             this.menuItem1.Text = "Otwórz";
             this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
             // 
-            // this.menuItem2
+            // menuItem2
             // 
             this.menuItem2.Text = "Zamknij";
             this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
             // 
-            // this.treeView1
+            // treeView1
             // 
             this.treeView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.treeView1.Location = new System.Drawing.Point(0, 0);
@@ -59,7 +59,7 @@ namespace DrzewoKatalogow
             this.treeView1.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeView1_BeforeExpand);
             this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
             // 
-            // this.statusBar1
+            // statusBar1
             // 
             this.statusBar1.Location = new System.Drawing.Point(0, 246);
             this.statusBar1.Name = "statusBar1";

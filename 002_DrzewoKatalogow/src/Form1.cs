@@ -13,7 +13,7 @@ namespace DrzewoKatalogow
             treeView.BeginUpdate();
             treeView.Nodes.Clear();
             System.Windows.Forms.TreeNode n = new System.Windows.Forms.TreeNode("Moje urządzenie");
-            n.Tag = ("\\");
+            n.Tag = "\\";
             // The root node is tagged with the path "\\" and loaded the same way as any folder.
             // Expanding it later goes through BeforeExpand like every other node.
             DodajKatalogDoWezla("\\", n, uwzglednijPliki, 0, 2);
@@ -37,7 +37,7 @@ namespace DrzewoKatalogow
                 foreach (string k in katalogi)
                 {
                     System.Windows.Forms.TreeNode n = new System.Windows.Forms.TreeNode("[" + System.IO.Path.GetFileName(k) + "]");
-                    n.Tag = (System.IO.Path.Combine(sciezka, System.IO.Path.GetFileName(k)));
+                    n.Tag = System.IO.Path.Combine(sciezka, System.IO.Path.GetFileName(k));
                     DodajKatalogDoWezla((string)n.Tag, n, uwzglednijPliki, poziom, maksymalnyPoziom);
                     wezel.Nodes.Add(n);
                 }
@@ -51,7 +51,7 @@ namespace DrzewoKatalogow
                     foreach (string p in pliki)
                     {
                         System.Windows.Forms.TreeNode n = new System.Windows.Forms.TreeNode(System.IO.Path.GetFileName(p));
-                        n.Tag = (System.IO.Path.Combine(sciezka, System.IO.Path.GetFileName(p)));
+                        n.Tag = System.IO.Path.Combine(sciezka, System.IO.Path.GetFileName(p));
                         wezel.Nodes.Add(n);
                     }
                 }
