@@ -213,7 +213,7 @@ namespace Notatnik
             // 
             // menuItem1
             // 
-            this.menuItem1.Text = "Usu\u0144";
+            this.menuItem1.Text = "Usuń";
             this.menuItem1.Click += new System.EventHandler(this.usunMenuItem_Click);
             // 
             // menuItem2
