@@ -17,8 +17,7 @@ public class Service1Client : Microsoft.Tools.ServiceModel.CFClientBase<IService
         invokeInfo0.RequestIsWrapped = true;
         invokeInfo0.ReplyAction = "http://tempuri.org/IService1/GetDataResponse";
         invokeInfo0.ResponseIsWrapped = true;
-        MojaUsluga.ServiceReference1.GetDataResponse retVal = base.Invoke<MojaUsluga.ServiceReference1.GetDataRequest, MojaUsluga.ServiceReference1.GetDataResponse>(invokeInfo0, request);
-        return retVal;
+        return base.Invoke<MojaUsluga.ServiceReference1.GetDataRequest, MojaUsluga.ServiceReference1.GetDataResponse>(invokeInfo0, request);
     }
     
     public string GetData(int value) {
@@ -33,8 +32,7 @@ public class Service1Client : Microsoft.Tools.ServiceModel.CFClientBase<IService
         invokeInfo0.RequestIsWrapped = true;
         invokeInfo0.ReplyAction = "http://tempuri.org/IService1/GetDataUsingDataContractResponse";
         invokeInfo0.ResponseIsWrapped = true;
-        MojaUsluga.ServiceReference1.GetDataUsingDataContractResponse retVal = base.Invoke<MojaUsluga.ServiceReference1.GetDataUsingDataContractRequest, MojaUsluga.ServiceReference1.GetDataUsingDataContractResponse>(invokeInfo0, request);
-        return retVal;
+        return base.Invoke<MojaUsluga.ServiceReference1.GetDataUsingDataContractRequest, MojaUsluga.ServiceReference1.GetDataUsingDataContractResponse>(invokeInfo0, request);
     }
 
     public MojaUsluga.ServiceReference1.CompositeType GetDataUsingDataContract(MojaUsluga.ServiceReference1.CompositeType composite) {
@@ -44,7 +42,7 @@ public class Service1Client : Microsoft.Tools.ServiceModel.CFClientBase<IService
     }
     
     /// <summary>
-    // Create a default binding that works with this service.
+    /// Create a default binding that works with this service.
     /// </summary>
     public static System.ServiceModel.Channels.Binding CreateDefaultBinding() {
         global::System.ServiceModel.Channels.CustomBinding binding = new global::System.ServiceModel.Channels.CustomBinding();
